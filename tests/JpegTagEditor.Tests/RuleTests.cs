@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using JpegTagLib;
+using Xunit;
+
+namespace JpegTagEditor.Tests
+{
+	/// <summary>
+	/// The rules that listing, editing and the settings rest on.
+	/// </summary>
+	public class RuleTests
+	{
+		[Fact]
+		public void CheckJpeg_RefusesOtherExtensionsMissingFilesAndOtherContent()
+		{
+			string d = Util.NewDir();
+			FormMain fm = Util.Main(d);
+			File.WriteAllText(Path.Combine(d, "note.txt"), "text");
+			File.WriteAllText(Path.Combine(d, "fake.jpg"), "text");
+			File.WriteAllBytes(Path.Combine(d, "short.jpg"), new byte[] { 0xFF });
+			Assert.Throws<FileNotFoundException>(() => Util.Call(fm, "CheckJpeg", Path.Combine(d, "note.txt")));
+			Assert.Throws<FileNotFoundException>(() => Util.Call(fm, "CheckJpeg", Path.Combine(d, "gone.jpg")));
+			Assert.Throws<Exception>(() => Util.Call(fm, "CheckJpeg", Path.Combine(d, "fake.jpg")));
+			Assert.Throws<Exception>(() => Util.Call(fm, "CheckJpeg", Path.Combine(d, "short.jpg")));
+			// The extension is compared without regard to case.
+			Util.Call(fm, "CheckJpeg", Util.Plain(d, "ok.JPEG"));
+			fm.Dispose();
+		}
+
+		[Fact]
+		public void ChkFormat_TurnsExifDateIntoCultureDate()
+		{
+			FormMain fm = new FormMain();
+			Assert.Equal("2010/02/08 13:34:56", fm.ChkFormat("2010:02:08 13:34:56"));
+			Assert.Equal("2010/02/08 3:04:05", fm.ChkFormat("2010/02/08 03:04:05"));
+			Assert.Equal("", fm.ChkFormat(null));
+			Assert.Equal(new DateTime().ToString(), fm.ChkFormat("2010:13:45 99:00:00"));
+			fm.Dispose();
+		}
+
+		[Fact]
+		public void ReadTags_PhotoWithoutTagsGivesEveryKeyEmpty()
+		{
+			PicInfo pi = new PicInfo(Util.Plain(Util.NewDir(), "a.jpg"));
+			pi.ReadStrTag();
+			Assert.Equal(8, pi.TagStringDic.Count);
+			Assert.All(pi.TagStringDic.Values, Assert.Null);
+			Assert.Equal("nothing", pi.GetTag(TagName.title));
+		}
+
+		[Fact]
+		public void SetInit_GenreMovesStopAtTheEndsAndBadIntervalKeepsOld()
+		{
+			FormMain fm = Util.Main(Util.NewDir());
+			FormSetInit f = new FormSetInit(fm.IniSet);
+			f.Show(fm);
+			ListBox lst = Util.Get<ListBox>(f, "lstGenr");
+			lst.SelectedIndex = 0;
+			Util.Click(f, "btnUP_Click");
+			lst.SelectedIndex = 2;
+			Util.Click(f, "btnDN_Click");
+			Assert.Equal(2, lst.SelectedIndex);
+			lst.SelectedIndex = -1;
+			Util.Click(f, "btnGnrDel_Click");
+			Assert.Equal(new object[] { "旅行", "学校行事", "その他" }, lst.Items.Cast<object>());
+			Util.Get<ComboBox>(f, "cmbIntval").Text = "早く";
+			Util.Click(f, "btnOK_Click");
+			Assert.Equal(1000, fm.IniSet.SshowInterval);
+			fm.Dispose();
+		}
+	}
+}
