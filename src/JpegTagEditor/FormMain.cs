@@ -58,7 +58,7 @@ namespace JpegTagEditor
 		/// <summary>
 		/// The settings file lives next to the executable.
 		/// </summary>
-		private string pas = Application.StartupPath + "\\JTagEditor.xml";
+		private string pas = Path.Combine(Application.StartupPath, "JTagEditor.xml");
 		private DataGridViewImageColumn colImg;
 		private DataGridViewTextBoxColumn colFile;
 		private DataGridViewTextBoxColumn colTitle;
@@ -390,15 +390,14 @@ namespace JpegTagEditor
 			// Rows show their output image only once a picture is already in the box, that is
 			// after the copy has run.
 			if(picBoxConfrm.Image != null){
-				foreach (DataGridViewRow r in DGV.SelectedRows){
-					nRow =r.Index;
-					lblCrntRow.Text = (nRow+1).ToString();
-					DGV.Rows[nRow].Selected = true;
-					string fFull = (string)DGV["WFile",nRow].Value;
-					Preview previw = new PrvUtil();
-					Bitmap bFull = previw.ReadFireStream(fFull);
-					picBoxConfrm.Image = new Bitmap(bFull);
-				}
+				// RowEnter comes before the grid moves its selection, so the entered row is e's.
+				nRow = e.RowIndex;
+				lblCrntRow.Text = (nRow+1).ToString();
+				DGV.Rows[nRow].Selected = true;
+				string fFull = (string)DGV["WFile",nRow].Value;
+				Preview previw = new PrvUtil();
+				Bitmap bFull = previw.ReadFireStream(fFull);
+				picBoxConfrm.Image = new Bitmap(bFull);
 			}
 		}
 		#region Menu
@@ -594,6 +593,8 @@ namespace JpegTagEditor
 				}
 			}
 			lblCrntRow.Text = (nCrnt+1).ToString();
+			// Setting Selected does not clear the other rows, so the one current row is kept here.
+			DGV.ClearSelection();
 			DGV.Rows[nCrnt].Selected = true;
 			// The slideshow shows the output copy in WFile, not the source photo, so it only works
 			// after the copy has run.

@@ -244,7 +244,7 @@ namespace JpegTagEditor
             // A missing folder fails here, before any file creation is tried.
             if (!Directory.Exists(path)) return false;
 
-            String chkTxt = path + "\\9)(9.txt";
+            String chkTxt = Path.Combine(path, "9)(9.txt");
 
             // Writability is proven by actually creating a file. Any exception counts as not
             // writable.

@@ -46,7 +46,7 @@ namespace JpegTagLib
 			string ex = Path.GetExtension(_name);
 			string nameNew= nameOnly ;
 			// For dragged files the new name is the same as the source path.
-			filelNameNew = path + "\\" + nameNew+ex;
+			filelNameNew = Path.Combine(path, nameNew + ex);
 		}
 		/// <summary>
 		/// 書き込みの時の新ファイル名作成　
@@ -82,7 +82,7 @@ namespace JpegTagLib
 			}
 			
 			// The new file goes into WriteFolder, not the source folder.
-			filelNameNew = folder + "\\" + nameNew + ex;
+			filelNameNew = Path.Combine(folder, nameNew + ex);
 			//新規ファイル名が既存のものであればリネーム
 			filelNameNew = ChkSameName(filelNameNew);
 		}
@@ -108,7 +108,7 @@ namespace JpegTagLib
 				if (File.Exists(chkFilelName))
 				{
 					baseName = Path.GetFileNameWithoutExtension(chkFilelName);
-					chkFilelName = folder +"\\"+ baseName + "_" + ext;
+					chkFilelName = Path.Combine(folder, baseName + "_" + ext);
 					i++;
 				}
 				else
@@ -119,7 +119,7 @@ namespace JpegTagLib
 			}
 			DateTime d = System.DateTime.Now; 
 			strFileNameOnly = strFileNameOnly + d.ToString("yyyyMMddHHmmss");
-			return folder + "\\" + strFileNameOnly + ext ;
+			return Path.Combine(folder, strFileNameOnly + ext);
 		}
 		//ファイル名に使えない文字を置き換え
 		private string ValidFileName(string s)
@@ -149,7 +149,7 @@ namespace JpegTagLib
 			string name = Path.GetFileNameWithoutExtension(_file);
 			//次にFilenNameの修正
 			name += "_FooNot";
-			filelNameNew = pathOrg + "\\" + name + Path.GetExtension(_file);
+			filelNameNew = Path.Combine(pathOrg, name + Path.GetExtension(_file));
 
 			timeStmp = System.IO.File.GetCreationTime(_file).ToString();
 

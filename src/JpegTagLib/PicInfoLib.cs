@@ -124,9 +124,9 @@ namespace JpegTagLib
 		}
 		private PropertyItem Renewal(Bitmap bmpTag, int reNewID, TagName idName, string strVar)
 		{
-			// If reNewID is not found the index falls back to 0, so the first property item is
-			// taken as the carrier.
-			PropertyItem p = bmpTag.PropertyItems[SerchUseablID(bmpTag, reNewID)];
+			// The carrier is looked up in bmpData, where MakeStack took the spare ids from; a
+			// saved copy may hold no property items at all.
+			PropertyItem p = bmpData.PropertyItems[SerchUseablID(bmpData, reNewID)];
 
 			//次に使うITから抜き取ったPIを再利用のＰＩに代入
 			p.Id = (int)idName;

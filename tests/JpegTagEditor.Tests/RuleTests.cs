@@ -70,5 +70,35 @@ namespace JpegTagEditor.Tests
 			Assert.Equal(1000, fm.IniSet.SshowInterval);
 			fm.Dispose();
 		}
+
+		[Fact]
+		public void CopyName_TakesChosenTagReplacesBadCharactersAndRenamesOnClash()
+		{
+			string src = Util.NewDir(), dst = Util.NewDir();
+			FormMain fm = Util.Main(src);
+			Util.Drop(fm, Util.Plain(src, "a.jpg"));
+			DataGridViewRow r = fm.MainDGV.Rows[0];
+			r.Cells["colTitle"].Value = "海/辺";
+			r.Cells["colComme"].Value = "晴れ";
+			FolderInfo fi = fm.FoldInfo;
+			fi.WriteFolder = dst;
+			foreach (var c in new[] { Tuple.Create(jpgTag.NC, "a.jpg"), Tuple.Create(jpgTag.Title, "a海_辺.jpg"),
+				Tuple.Create(jpgTag.Genre, "a.jpg"), Tuple.Create(jpgTag.Comment, "a晴れ.jpg") })
+			{
+				fi.FilePlsName = c.Item1;
+				Assert.Equal(Path.Combine(dst, c.Item2), new JpegTagLib.FileInfo(r, fi).FilelNameNew);
+			}
+
+			// Each clash adds "_"; past six of them the name takes a time stamp.
+			fi.FilePlsName = jpgTag.NC;
+			for (int i = 0; i < 6; i++)
+			{
+				string name = "a" + new string('_', i) + ".jpg";
+				Assert.Equal(Path.Combine(dst, name), new JpegTagLib.FileInfo(r, fi).FilelNameNew);
+				File.WriteAllText(Path.Combine(dst, name), "");
+			}
+			Assert.Matches(@"/a\d{14}\.jpg$", new JpegTagLib.FileInfo(r, fi).FilelNameNew);
+			fm.Dispose();
+		}
 	}
 }
