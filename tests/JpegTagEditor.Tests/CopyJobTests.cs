@@ -71,7 +71,7 @@ namespace JpegTagEditor.Tests
 			{
 				Util.Click(fm, btn);
 				steps += lbl.Text;
-				Assert.Equal(1, fm.MainDGV.SelectedRows.Count);
+				Assert.Single(fm.MainDGV.SelectedRows);
 				Assert.True(Util.Same(new Bitmap(Wfile(fm, int.Parse(lbl.Text) - 1)), Shown(fm)));
 			}
 			Assert.Equal("21212", steps);
