@@ -188,7 +188,6 @@ namespace JpegTagEditor
 		{
 			DataGridViewComboBoxColumn dgvcmbo = new DataGridViewComboBoxColumn();
 			dgvcmbo = (DataGridViewComboBoxColumn)DGV.Columns[3];
-			string s = dgvcmbo.Items[1].ToString();
 			// The column's current items, including genres typed during the session, are what get
 			// saved.
 			SerializeInitSet(dgvcmbo.Items);
@@ -763,7 +762,7 @@ namespace JpegTagEditor
 			}
 			catch (Exception)
 			{
-				DatTm = "";
+				return "";
 			}
 			return orgDateTime.ToString();
 		}

@@ -72,8 +72,8 @@ namespace JpegTagEditor
             this.FnString = _fn.FnStr;
             this.FnOtherStr = _fn.FnOtherStr;
             this.FnTrpen = _fn.FnTransparency;
-            // The color is kept by name so that GetFootNote can rebuild FnColor from colorName.
-            this.colorName = _fn.FnColor.Name;
+            // The color is kept in a form that GetFootNote's ColorConverter reads back into FnColor.
+            this.colorName = ColorTranslator.ToHtml(_fn.FnColor);
             this.FnColor = _fn.FnColor;
             this.DateSep0 = _fn.DtSeparat[0];
             this.DateSep1 = _fn.DtSeparat[1];

@@ -247,8 +247,7 @@ namespace JpegTagLib
 				switch (pItem.Id)
 				{
 					case 0x9286://コメント:文頭が不定文字列が付くアイテム
-						// The 8-byte header is NUL-padded in the undefined case, which Trim
-						// removes; other header values stay in the text.
+						// SetRetData decodes the text again after its 8-byte character-code header.
 						strData = Encoding.ASCII.GetString(pItem.Value);
 						strData = strData.Trim('\0');
 						sProp = new StrPropItem(pItem, pItem.Id, strData);
@@ -306,9 +305,10 @@ namespace JpegTagLib
 			s = strTagS.Find(x => x.TagNo == 0x9286);
 			if (s != null)
 			{
-				// The comment is decoded again from the raw bytes with the system code page,
-				// replacing the ASCII decoding done in GetTagS, so non-ASCII text survives.
-				string _val = Encoding.Default.GetString(s.ProptyItm.Value);
+				// The comment is decoded again from the raw bytes after the 8-byte character-code
+				// header, with the system code page, replacing the ASCII decoding done in GetTagS,
+				// so non-ASCII text survives.
+				string _val = Encoding.Default.GetString(s.ProptyItm.Value, 8, s.ProptyItm.Value.Length - 8);
 				_val = _val.Trim('\0');
 				retDic[TagName.comment] = _val;
 			}

@@ -52,6 +52,8 @@ namespace JpegTagEditor.Tests
 
 			fm.FoldInfo.WriteFolder = d;
 			fm.FoldInfo.FilePlsName = jpgTag.Genre;
+			// A palette colour without a name comes back as well.
+			Util.Get<Footnote>(fm, "footInfoMain").FnColor = Color.FromArgb(255, 128, 128);
 			Util.Click(fm, "終了ToolStripMenuItem_Click");
 			Assert.True(File.Exists(Path.Combine(d, "JTagEditor.xml")));
 
@@ -61,6 +63,7 @@ namespace JpegTagEditor.Tests
 			Assert.Equal(d, again.FoldInfo.WriteFolder);
 			Assert.Equal(jpgTag.Genre, again.FoldInfo.FilePlsName);
 			Assert.Equal(new object[] { "旅行", "学校行事", "その他" }, Genres(again));
+			Assert.Equal(Color.FromArgb(255, 128, 128).ToArgb(), Util.Get<Footnote>(again, "footInfoMain").FnColor.ToArgb());
 			again.Dispose();
 		}
 
@@ -84,8 +87,7 @@ namespace JpegTagEditor.Tests
 			Assert.Equal(a, r.Cells["colFile"].Value);
 			Assert.Equal("海辺", r.Cells["colTitle"].Value);
 			Assert.Equal("家族", r.Cells["colGenr"].Value);
-			// libexif hands the comment's 8-byte header on as "ASCII\0\0\0", which stays in the text.
-			Assert.EndsWith("sea trip", (string)r.Cells["colComme"].Value);
+			Assert.Equal("sea trip", r.Cells["colComme"].Value);
 			Assert.Equal("夕日\r\ntag1", r.Cells["colMStag"].Value);
 			Assert.Equal("2010/02/08 13:34:56", r.Cells["colDate"].Value);
 			Assert.NotNull(r.Cells["colImg"].Value);
@@ -240,7 +242,21 @@ namespace JpegTagEditor.Tests
 			Assert.Equal(1500, fm.IniSet.SshowInterval);
 			Assert.Equal(1500, Util.Get<Timer>(fm, "timSlidS").Interval);
 			Assert.Equal(new object[] { "学校行事", "運動会", "その他" }, Genres(fm));
-			fm.Dispose();
+
+			// Closing with one genre left saves it for the next start.
+			Util.Modal<FormSetInit>(() => Util.Click(fm, "初期設定ToolStripMenuItem_Click"), f =>
+			{
+				for (int i = 0; i < 2; i++)
+				{
+					Util.Get<ListBox>(f, "lstGenr").SelectedIndex = 0;
+					Util.Click(f, "btnGnrDel_Click");
+				}
+				Util.Click(f, "btnOK_Click");
+			});
+			Util.Click(fm, "終了ToolStripMenuItem_Click");
+			FormMain again = Util.Main(d);
+			Assert.Equal(new object[] { "その他" }, Genres(again));
+			again.Dispose();
 		}
 	}
 }

@@ -36,7 +36,8 @@ namespace JpegTagEditor.Tests
 			Assert.Equal("2010/02/08 13:34:56", fm.ChkFormat("2010:02:08 13:34:56"));
 			Assert.Equal("2010/02/08 3:04:05", fm.ChkFormat("2010/02/08 03:04:05"));
 			Assert.Equal("", fm.ChkFormat(null));
-			Assert.Equal(new DateTime().ToString(), fm.ChkFormat("2010:13:45 99:00:00"));
+			// A date that does not parse, such as an unset camera clock's, gives "".
+			Assert.Equal("", fm.ChkFormat("0000:00:00 00:00:00"));
 			fm.Dispose();
 		}
 
