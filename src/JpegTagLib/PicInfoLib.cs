@@ -34,8 +34,8 @@ namespace JpegTagLib
 		public PicInfoLib(FileInfo _fInfo)
 		{
 			fileInfo = _fInfo;
-			// The Bitmap stays open until GetTagS disposes it; MakeStack reads its property items,
-			// so WriteTag must run before GetTagS on the same instance.
+			// The Bitmap stays open until GetTagS or WriteTag disposes it; MakeStack reads its
+			// property items, so an instance serves one WriteTag or one GetTagS.
 			bmpData = new Bitmap(_fInfo.FileNameOrg);
 		}
 		/// <summary>
@@ -82,11 +82,13 @@ namespace JpegTagLib
 						bmpTag.SetPropertyItem(pItem);
 						continue;
 					}
-					// Once the spare ids run out, every remaining tag in the dictionary is
-					// skipped, not only this one.
-					break;//追加するデータがもうないのでブレーク
+					// Once the spare ids run out, a tag the image lacks is skipped; the
+					// remaining tags are still updated where the image holds them.
+					continue;//使用可能IDがもうないので次のタグへ
 				}
 			}
+			//タグ取得用Bitmapはもう使わないので閉じる(元ファイルを消せるように)
+			bmpData.Dispose();
 
 			bool wkFile = false;
 			if (fileInfo.FilelNameNew == fileInfo.FileNameOrg)
@@ -102,14 +104,14 @@ namespace JpegTagLib
 			string strErr;
 			try
 			{
-				// A failed save is swallowed; the method still returns true and, for a temp file,
-				// still moves it over the original.
+				// A failed save returns false and leaves the original file as it was.
 				bmpTag.Save(fileInfo.FilelNameNew, ImageFormat.Jpeg);
 			}
 			catch (Exception ex)
 			{
 				bmpTag.Dispose();
 				strErr = ex.ToString();
+				return false;
 			}
 			bmpTag.Dispose();
 
@@ -164,6 +166,7 @@ namespace JpegTagLib
 				case (int)TagName.artist:
 				case (int)TagName.title:
 				case (int)TagName.genre:
+				case (int)TagName.orgDate:
 					//ASCIIコードで終端NULL文字付き
 					_bmpPI.Value =
 						Encoding.Default.GetBytes(_val + '\0');
@@ -176,6 +179,13 @@ namespace JpegTagLib
 					_val = new string('\0', 8) + _val;
 					_bmpPI.Value = Encoding.Default.GetBytes(_val);
 					_bmpPI.Type = 7;
+					break;
+				case (int)TagName.caption:
+				case (int)TagName.MStag:
+					// Windows tags: UTF-16 little-endian text ending in a NUL character, type 1 (BYTE),
+					// as GetTagS reads them.
+					_bmpPI.Value = Encoding.Unicode.GetBytes(_val + '\0');
+					_bmpPI.Type = 1;
 					break;
 			}
 

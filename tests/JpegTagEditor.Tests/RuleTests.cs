@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -49,6 +51,26 @@ namespace JpegTagEditor.Tests
 			Assert.Equal(8, pi.TagStringDic.Count);
 			Assert.All(pi.TagStringDic.Values, Assert.Null);
 			Assert.Equal("nothing", pi.GetTag(TagName.title));
+		}
+
+		[Fact]
+		public void WriteTag_SetsDateAndWindowsTagsAndReportsAFailedSave()
+		{
+			string d = Util.NewDir();
+			PicInfoLib lib = new PicInfoLib(new JpegTagLib.FileInfo(Util.Photo(d, "a.jpg")));
+			// Each tag is set on the picture as WriteTag sets it, then read back in memory.
+			Bitmap bmp = Util.Get<Bitmap>(lib, "bmpData");
+			Util.Call(lib, "SetData", TagName.caption, "朝日", bmp);
+			Util.Call(lib, "SetData", TagName.MStag, "tag2", bmp);
+			Util.Call(lib, "SetData", TagName.orgDate, "2011:03:04 05:06:07", bmp);
+			Dictionary<TagName, string> tags = lib.GetTagS();
+			Assert.Equal("朝日", tags[TagName.caption]);
+			Assert.Equal("tag2", tags[TagName.MStag]);
+			Assert.Equal("2011:03:04 05:06:07", tags[TagName.orgDate]);
+
+			JpegTagLib.FileInfo fi = new JpegTagLib.FileInfo(Util.Photo(d, "b.jpg"));
+			fi.FilelNameNew = Path.Combine(d, "gone", "b.jpg");
+			Assert.False(new PicInfoLib(fi).WriteTag(new Dictionary<TagName, string> { { TagName.title, "海" } }));
 		}
 
 		[Fact]
