@@ -314,8 +314,9 @@ namespace JpegTagEditor
 			for (int i = 0; i < pth.Length; i++)
 			{
 				// A dropped folder adds only the files directly inside it; subfolders are not
-				// searched. Non-JPEG files are dropped later by AddA_Row.
-				if (File.GetAttributes(pth[i]) == FileAttributes.Directory)
+				// searched. Non-JPEG files are dropped later by AddA_Row. A folder may carry other
+				// attributes too, such as hidden or read-only.
+				if (File.GetAttributes(pth[i]).HasFlag(FileAttributes.Directory))
 				{
 					//フォルダの時は、フォルダ以下のファイルすべてを対象とする
 					 string[] filesInfolda
@@ -356,6 +357,19 @@ namespace JpegTagEditor
 				DGV.Rows.Remove(r);
 			}
 		}
+		//リストが空になったら、スライドショウとコピー後に使えるボタンを止める
+		private void DGV_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+		{
+			// Clearing the list, deleting its rows or 削除 of the last copy leaves no row to show.
+			if (DGV.Rows.Count > 0) return;
+			timSlidS.Stop();
+			grpSS.Enabled = false;
+			btnDel.Enabled = false;
+			btnRestora.Enabled = false;
+			btnRotate.Enabled = false;
+			btnPreView.Enabled = false;
+			btnTmpFootnote.Enabled = false;
+		}
 		//１行目のタイトルをコピー
 		private void CopyTopTitle_Click(object sender, EventArgs e)
 		{
@@ -393,7 +407,8 @@ namespace JpegTagEditor
 				nRow = e.RowIndex;
 				lblCrntRow.Text = (nRow+1).ToString();
 				DGV.Rows[nRow].Selected = true;
-				string fFull = (string)DGV["WFile",nRow].Value;
+				// A row added after the copy has no copy yet and shows its source photo.
+				string fFull = (string)(DGV["WFile",nRow].Value ?? DGV["colFile",nRow].Value);
 				Preview previw = new PrvUtil();
 				Bitmap bFull = previw.ReadFireStream(fFull);
 				picBoxConfrm.Image = new Bitmap(bFull);
@@ -596,11 +611,13 @@ namespace JpegTagEditor
 			DGV.ClearSelection();
 			DGV.Rows[nCrnt].Selected = true;
 			// The slideshow shows the output copy in WFile, not the source photo, so it only works
-			// after the copy has run.
-			string fl = (string)DGV["WFile", nCrnt].Value;
+			// after the copy has run; a row added after the copy shows its source photo.
+			string fl = (string)(DGV["WFile", nCrnt].Value ?? DGV["colFile", nCrnt].Value);
 			Preview previw = new PrvUtil();
 			Bitmap infoFile = previw.ReadFireStream(fl);
+			if (picBoxConfrm.Image != null) picBoxConfrm.Image.Dispose();
 			picBoxConfrm.Image = new Bitmap(infoFile);
+			infoFile.Dispose();
 			return nCrnt;
 		}
 		//スライド開始/停止
@@ -747,12 +764,13 @@ namespace JpegTagEditor
 			//日付と時間の部分に、区切って格納
 			String[] strTmp = new String[0];
 			// The date and time parts are split on the space, e.g. "2010:02:08 12:34:56" becomes
-			// "2010/02/08" and "12:34:56"; only colons in the date part are replaced.
+			// "2010/02/08" and "12:34:56"; only colons in the date part are replaced. A date
+			// without a time part is read as midnight.
 			strTmp = DatTm.Split(' ');
 			// ／に統一
 			strTmp[0] = strTmp[0].Replace(":", "/");
 			//日付と時間を結合する
-			timeStmp = strTmp[0] + " " + strTmp[1];
+			timeStmp = strTmp[0] + " " + (strTmp.Length > 1 ? strTmp[1] : "");
 			DateTime orgDateTime;
 			orgDateTime = new DateTime();
 			// 形式チェック
@@ -854,6 +872,7 @@ namespace JpegTagEditor
 			Bitmap infoFile0 = previw.ReadFireStream(_path);
 			// The cell gets its own copy of the bitmap read from the file.
 			DGV["colImg", nNwRow].Value = new Bitmap(infoFile0);
+			infoFile0.Dispose();
 
 			//原寸写真ファイル-DGV
 			DGV["colFile", nNwRow].Value = _path;
@@ -1037,6 +1056,7 @@ namespace JpegTagEditor
 			this.DGV.Size = new System.Drawing.Size(760, 252);
 			this.DGV.TabIndex = 0;
 			this.DGV.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_RowEnter);
+			this.DGV.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.DGV_RowsRemoved);
 			this.DGV.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DGV_CellValidating);
 			this.DGV.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_CellClick);
 			this.DGV.DragEnter += new System.Windows.Forms.DragEventHandler(this.DGV_DragEnter);

@@ -10,6 +10,7 @@ namespace JpegTagEditor
             {
                 components.Dispose();
             }
+            if (disposing && (rotateImg != null)) rotateImg.Dispose();
             base.Dispose(disposing);
         }
 

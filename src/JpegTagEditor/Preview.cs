@@ -46,6 +46,7 @@ namespace JpegTagEditor
 			Point p = fnInfo.GetDrawPos(picBox, g, _fnString);
 			g.DrawString(_fnString, fnInfo.FnFont, brsh, p);
 			g.Dispose();
+			brsh.Dispose();
 		}
 		/// <summary>
 		/// 画像と字幕を描く(印刷時)
@@ -55,7 +56,9 @@ namespace JpegTagEditor
 			 Bitmap rotateImg = ReadFireStream(pas);
 
 			// The caption goes onto a copy, leaving the loaded bitmap unmarked.
+			if (picBox.Image != null) picBox.Image.Dispose();
 			picBox.Image = new Bitmap(rotateImg);
+			rotateImg.Dispose();
 			DrawFoootNote(_fnString, picBox, fnInfo);
         }
 		/// <summary>
@@ -64,9 +67,13 @@ namespace JpegTagEditor
 		public  Bitmap ReadFireStream(string pas)
 		{
 			Bitmap bmpPhoto;
-			FileStream TempImage = new FileStream(pas, FileMode.Open, FileAccess.Read);
-			bmpPhoto = (Bitmap)(System.Drawing.Image.FromStream(TempImage));
-			TempImage.Close();
+			// An image read from a stream needs the stream for as long as it lives, so a copy
+			// that needs none is returned and the stream is closed.
+			using (FileStream TempImage = new FileStream(pas, FileMode.Open, FileAccess.Read))
+			using (Image img = System.Drawing.Image.FromStream(TempImage))
+			{
+				bmpPhoto = new Bitmap(img);
+			}
 			return bmpPhoto;
 		}
 

@@ -41,6 +41,8 @@ namespace JpegTagEditor
 			catch (Exception ex)
 			{
 				msg = ex.ToString();
+				// A copy that could not be saved gets no tags or times.
+				throw;
 			}
 			PicInfo pInfo = new PicInfo(fi);
 			pInfo.WriteStrTag(row);

@@ -55,6 +55,11 @@ namespace JpegTagEditor.Tests
 			Assert.True(Util.Same(new Bitmap(a), Shown(fm)));
 			foreach (string btn in new[] { "btnSlidShow", "btnSSnext", "btnSSprv", "btnDel", "btnRestora", "btnRotate", "btnPreView", "btnTmpFootnote" })
 				Assert.True(Util.Get<Button>(fm, btn).Enabled, btn);
+
+			// A copy folder that is gone stops the copy with the save's own error.
+			fm.FoldInfo.WriteFolder = Path.Combine(dst, "gone");
+			Exception err = Assert.ThrowsAny<Exception>(() => Util.Click(fm, "btnWrite_Click"));
+			Assert.Contains("System.Drawing.Image.Save", err.StackTrace);
 			fm.Dispose();
 		}
 
@@ -89,6 +94,22 @@ namespace JpegTagEditor.Tests
 			Assert.Equal("2", lbl.Text);
 			Util.Click(fm, "btnSlidShow_Click");
 			Assert.False(tim.Enabled);
+
+			// A photo dropped after the copy has no copy yet: stepping or moving to it shows the photo.
+			Util.Drop(fm, Util.Plain(src, "c.jpg"));
+			Util.Click(fm, "btnSSnext_Click");
+			Assert.Equal("3", lbl.Text);
+			Assert.Equal(new Size(40, 30), Shown(fm).Size);
+			fm.MainDGV.CurrentCell = fm.MainDGV["colTitle", 0];
+			fm.MainDGV.CurrentCell = fm.MainDGV["colTitle", 2];
+			Assert.Equal(new Size(40, 30), Shown(fm).Size);
+
+			// Clearing the list stops the slideshow and turns off what works on the copies.
+			Util.Click(fm, "btnSlidShow_Click");
+			Util.Click(fm, "リストクリアToolStripMenuItem_Click");
+			Assert.False(tim.Enabled);
+			foreach (string c in new[] { "grpSS", "btnDel", "btnRestora", "btnRotate", "btnPreView" })
+				Assert.False(Util.Get<Control>(fm, c).Enabled, c);
 			fm.Dispose();
 		}
 

@@ -77,12 +77,16 @@ namespace JpegTagEditor.Tests
 			string c = Util.Photo(sub, "c.jpg");
 			string b = Util.Plain(sub, "b.jpg");
 			File.WriteAllText(Path.Combine(sub, "note.txt"), "not a photo");
+			// A hidden folder is a folder too.
+			string hid = Path.Combine(d, ".hid");
+			Directory.CreateDirectory(hid);
+			Util.Photo(hid, "h.jpg");
 			FormMain fm = Util.Main(d);
 
-			Util.Drop(fm, a, sub);
+			Util.Drop(fm, a, sub, hid);
 
 			DataGridView dgv = fm.MainDGV;
-			Assert.Equal(3, dgv.Rows.Count);
+			Assert.Equal(4, dgv.Rows.Count);
 			DataGridViewRow r = dgv.Rows[0];
 			Assert.Equal(a, r.Cells["colFile"].Value);
 			Assert.Equal("海辺", r.Cells["colTitle"].Value);

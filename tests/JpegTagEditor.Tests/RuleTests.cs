@@ -40,6 +40,9 @@ namespace JpegTagEditor.Tests
 			Assert.Equal("", fm.ChkFormat(null));
 			// A date that does not parse, such as an unset camera clock's, gives "".
 			Assert.Equal("", fm.ChkFormat("0000:00:00 00:00:00"));
+			// A date without its time is read as midnight; an empty one gives "".
+			Assert.Equal("2011/03/04 0:00:00", fm.ChkFormat("2011:03:04"));
+			Assert.Equal("", fm.ChkFormat(""));
 			fm.Dispose();
 		}
 

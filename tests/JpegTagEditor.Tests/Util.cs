@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,7 +23,7 @@ namespace JpegTagEditor.Tests
 			foreach (MethodInfo m in o.GetType().GetMethods(All))
 				if (m.Name == name && m.GetParameters().Length == args.Length)
 					try { return m.Invoke(o, args); }
-					catch (TargetInvocationException e) { throw e.InnerException; }
+					catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
 			throw new MissingMethodException(name);
 		}
 
