@@ -410,7 +410,7 @@ namespace JpegTagEditor
 				// A row added after the copy has no copy yet and shows its source photo.
 				string fFull = (string)(DGV["WFile",nRow].Value ?? DGV["colFile",nRow].Value);
 				Preview previw = new PrvUtil();
-				Bitmap bFull = previw.ReadFireStream(fFull);
+				Bitmap bFull = previw.ReadFileStream(fFull);
 				picBoxConfrm.Image = new Bitmap(bFull);
 			}
 		}
@@ -507,7 +507,7 @@ namespace JpegTagEditor
 			if (System.IO.File.Exists(fl))
 			{
 				Preview previw = new PrvUtil();
-				Bitmap infoFile = previw.ReadFireStream(fl);
+				Bitmap infoFile = previw.ReadFileStream(fl);
 				picBoxConfrm.Image = new Bitmap(infoFile);
 				DGV.Rows[nDel].Selected = true;
 			}
@@ -572,7 +572,7 @@ namespace JpegTagEditor
 			n = GetSelIndex();
 			string fl = (string)DGV["colFile", n].Value;
 			Preview previw = new PrvUtil();
-			Bitmap imgFile = previw.ReadFireStream(fl);
+			Bitmap imgFile = previw.ReadFileStream(fl);
 			picBoxConfrm.Image = new Bitmap(imgFile);
 		}
 		//スライドショウ
@@ -614,7 +614,7 @@ namespace JpegTagEditor
 			// after the copy has run; a row added after the copy shows its source photo.
 			string fl = (string)(DGV["WFile", nCrnt].Value ?? DGV["colFile", nCrnt].Value);
 			Preview previw = new PrvUtil();
-			Bitmap infoFile = previw.ReadFireStream(fl);
+			Bitmap infoFile = previw.ReadFileStream(fl);
 			if (picBoxConfrm.Image != null) picBoxConfrm.Image.Dispose();
 			picBoxConfrm.Image = new Bitmap(infoFile);
 			infoFile.Dispose();
@@ -830,7 +830,7 @@ namespace JpegTagEditor
 			}
 			//表示をリストの先頭に戻し、プレビューで1枚目を表示
 			string fl = (string)DGV["WFile", nCrnt].Value;
-			Bitmap infoFile = previw.ReadFireStream(fl);
+			Bitmap infoFile = previw.ReadFileStream(fl);
 			picBoxConfrm.Image = (Image)new Bitmap(infoFile);
 			// After output only one row can be selected, so one current row drives the preview and
 			// the slideshow.
@@ -869,7 +869,7 @@ namespace JpegTagEditor
 			//新規行作成           
 			nNwRow = DGV.Rows.Add();
 			Preview previw = new PrvUtil();
-			Bitmap infoFile0 = previw.ReadFireStream(_path);
+			Bitmap infoFile0 = previw.ReadFileStream(_path);
 			// The cell gets its own copy of the bitmap read from the file.
 			DGV["colImg", nNwRow].Value = new Bitmap(infoFile0);
 			infoFile0.Dispose();

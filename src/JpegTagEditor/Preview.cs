@@ -29,10 +29,10 @@ namespace JpegTagEditor
 			//編集用画像はコピーを編集する。
 			picBox.Image = new Bitmap(rotateImg) ;
 			//フッターを描画
-			DrawFoootNote(_fnString, picBox, fnInfo);
+			DrawFootNote(_fnString, picBox, fnInfo);
 		}
 
-		private static void DrawFoootNote(string _fnString, PictureBox picBox, Footnote fnInfo)
+		private static void DrawFootNote(string _fnString, PictureBox picBox, Footnote fnInfo)
 		{
 			// Draws straight onto picBox.Image, so a fresh copy must already be set there.
 			Graphics g = Graphics.FromImage(picBox.Image);
@@ -53,18 +53,18 @@ namespace JpegTagEditor
 		/// </summary>
 		public void DrawImgFn(string _fnString, string pas,PictureBox picBox,Footnote fnInfo) 
         {
-			 Bitmap rotateImg = ReadFireStream(pas);
+			 Bitmap rotateImg = ReadFileStream(pas);
 
 			// The caption goes onto a copy, leaving the loaded bitmap unmarked.
 			if (picBox.Image != null) picBox.Image.Dispose();
 			picBox.Image = new Bitmap(rotateImg);
 			rotateImg.Dispose();
-			DrawFoootNote(_fnString, picBox, fnInfo);
+			DrawFootNote(_fnString, picBox, fnInfo);
         }
 		/// <summary>
 		/// 画像ファイルを読み込む
 		/// </summary>
-		public  Bitmap ReadFireStream(string pas)
+		public  Bitmap ReadFileStream(string pas)
 		{
 			Bitmap bmpPhoto;
 			// An image read from a stream needs the stream for as long as it lives, so a copy

@@ -32,7 +32,7 @@ namespace JpegTagEditor
 		public override string Write(DataGridViewRow row, FolderInfo foldInfo)
 		{
 			JpegTagLib.FileInfo fi = new JpegTagLib.FileInfo(row, foldInfo);
-			string eFname = fi.FilelNameNew;
+			string eFname = fi.FileNameNew;
 			string msg;
 			try
 			{

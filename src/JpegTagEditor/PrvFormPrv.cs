@@ -19,7 +19,7 @@ namespace JpegTagEditor
 		Footnote fnInfo;
 		List<DataGridViewRow> listRowS = new List<DataGridViewRow>();
 		FolderInfo foldInfo = FolderInfo.GetFolderInfo();
-		DataGridViewRow tagetRow;
+		DataGridViewRow targetRow;
 		Bitmap rotateImg;
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace JpegTagEditor
 		{
 			picBox = _pb;
 			fnInfo = _fn;
-			tagetRow = _row;
+			targetRow = _row;
 			rotateImg = _img;
 		}
 
@@ -65,8 +65,8 @@ namespace JpegTagEditor
 		public override void Write(DataGridViewRow crntRowData, Bitmap rotateImg)
 		{
 			JpegTagLib.FileInfo fi = new JpegTagLib.FileInfo(crntRowData, foldInfo);
-			string eFname = fi.FilelNameNew;
-			picBox.Image.Save(fi.FilelNameNew, ImageFormat.Jpeg);
+			string eFname = fi.FileNameNew;
+			picBox.Image.Save(fi.FileNameNew, ImageFormat.Jpeg);
 			PicInfo pInfo = new PicInfo(fi);
 			pInfo.WriteStrTag(crntRowData);
 			// Times are set after the tags are written, so that write cannot leave the file with
@@ -81,7 +81,7 @@ namespace JpegTagEditor
 
 		public override void Draw()
 		{
-			string fn = fnInfo.GetFNstring(tagetRow);
+			string fn = fnInfo.GetFNstring(targetRow);
 			picBox.Image = rotateImg;
 			DrawImg(fn, rotateImg, picBox, fnInfo);
 

@@ -35,9 +35,9 @@ namespace JpegTagEditor
 		/// <summary>
 		/// Hides the base method and forwards to it unchanged.
 		/// </summary>
-		public Bitmap ReadFireStream(string pas)
+		public Bitmap ReadFileStream(string pas)
 		{
-			Bitmap rtnBitmap = base.ReadFireStream(pas);
+			Bitmap rtnBitmap = base.ReadFileStream(pas);
 			return rtnBitmap;
 		}
 	}

@@ -10,14 +10,14 @@ namespace JpegTagLib
 	/// </summary>
 	class FileInfo
 	{
-		private string filelNameNew;
+		private string fileNameNew;
 		private string timeStmp ;
 		private string fileNameOrg ;
 		//元ファイル名と更新日
-		public string FilelNameNew
+		public string FileNameNew
 		{
-			get { return filelNameNew; }
-			set { filelNameNew = value; }
+			get { return fileNameNew; }
+			set { fileNameNew = value; }
 		}
 		public string FileNameOrg
 		{
@@ -46,7 +46,7 @@ namespace JpegTagLib
 			string ex = Path.GetExtension(_name);
 			string nameNew= nameOnly ;
 			// For dragged files the new name is the same as the source path.
-			filelNameNew = Path.Combine(path, nameNew + ex);
+			fileNameNew = Path.Combine(path, nameNew + ex);
 		}
 		/// <summary>
 		/// 書き込みの時の新ファイル名作成　
@@ -82,39 +82,39 @@ namespace JpegTagLib
 			}
 			
 			// The new file goes into WriteFolder, not the source folder.
-			filelNameNew = Path.Combine(folder, nameNew + ex);
+			fileNameNew = Path.Combine(folder, nameNew + ex);
 			//新規ファイル名が既存のものであればリネーム
-			filelNameNew = ChkSameName(filelNameNew);
+			fileNameNew = ChkSameName(fileNameNew);
 		}
 		/// <summary>
 		/// 新ファイル名が既存の場合にファイル名を変える
 		/// </summary>
-		/// <param name="chkFilelName">チェック対象新ファイル</param>
+		/// <param name="chkFileName">チェック対象新ファイル</param>
 		/// <returns></returns>
-		private string ChkSameName(string chkFilelName)
+		private string ChkSameName(string chkFileName)
 		{
 			// Each clash adds "_" before the extension: a.jpg, a_.jpg, a__.jpg and so on. After
 			// six renames the source name plus a yyyyMMddHHmmss stamp is used instead.
-			string strFileNameOnly = Path.GetFileNameWithoutExtension(chkFilelName);
+			string strFileNameOnly = Path.GetFileNameWithoutExtension(chkFileName);
 			string baseName;
 			int limtCnt = 5;
 			int i = 0;
-			string folder = Path.GetDirectoryName(chkFilelName);
-			string ext = Path.GetExtension(chkFilelName);
+			string folder = Path.GetDirectoryName(chkFileName);
+			string ext = Path.GetExtension(chkFileName);
 			while(true)
 			{
 				if (i > limtCnt) break;
 				//同名がなければ戻る
-				if (File.Exists(chkFilelName))
+				if (File.Exists(chkFileName))
 				{
-					baseName = Path.GetFileNameWithoutExtension(chkFilelName);
-					chkFilelName = Path.Combine(folder, baseName + "_" + ext);
+					baseName = Path.GetFileNameWithoutExtension(chkFileName);
+					chkFileName = Path.Combine(folder, baseName + "_" + ext);
 					i++;
 				}
 				else
 				{
 					//同名がなければ戻る
-					return chkFilelName;
+					return chkFileName;
 				}
 			}
 			DateTime d = System.DateTime.Now; 
@@ -149,7 +149,7 @@ namespace JpegTagLib
 			string name = Path.GetFileNameWithoutExtension(_file);
 			//次にFilenNameの修正
 			name += "_FooNot";
-			filelNameNew = Path.Combine(pathOrg, name + Path.GetExtension(_file));
+			fileNameNew = Path.Combine(pathOrg, name + Path.GetExtension(_file));
 
 			timeStmp = System.IO.File.GetCreationTime(_file).ToString();
 

@@ -74,7 +74,7 @@ namespace JpegTagLib
       this.tagStringDic[TagName.genre] = (string)row.Cells["colGenr"].Value;
       this.tagStringDic[TagName.title] = (string)row.Cells["colTitle"].Value;
       
-      writePic.WriteTag(this.tagStringDic , this.fInfo.FilelNameNew);
+      writePic.WriteTag(this.tagStringDic , this.fInfo.FileNameNew);
     }
   }
 

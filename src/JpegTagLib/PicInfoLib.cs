@@ -46,7 +46,7 @@ namespace JpegTagLib
 		internal void WriteTag(Dictionary<TagName, string> tagStringDic, string _fileNew)
 		{
 			fileInfo.FileNameOrg = _fileNew;
-			fileInfo.FilelNameNew = _fileNew;
+			fileInfo.FileNameNew = _fileNew;
 			WriteTag(tagStringDic);
 		}
 		/// <summary>
@@ -91,13 +91,13 @@ namespace JpegTagLib
 			bmpData.Dispose();
 
 			bool wkFile = false;
-			if (fileInfo.FilelNameNew == fileInfo.FileNameOrg)
+			if (fileInfo.FileNameNew == fileInfo.FileNameOrg)
 			{
 
 				// Saving over the file the Bitmap was loaded from is refused by GDI+ while it is
 				// open, so the image is written to a temp file and moved over the original
 				// afterwards.
-				fileInfo.FilelNameNew = Path.GetTempFileName();
+				fileInfo.FileNameNew = Path.GetTempFileName();
 				wkFile = true;
 
 			}
@@ -105,7 +105,7 @@ namespace JpegTagLib
 			try
 			{
 				// A failed save returns false and leaves the original file as it was.
-				bmpTag.Save(fileInfo.FilelNameNew, ImageFormat.Jpeg);
+				bmpTag.Save(fileInfo.FileNameNew, ImageFormat.Jpeg);
 			}
 			catch (Exception ex)
 			{
@@ -119,7 +119,7 @@ namespace JpegTagLib
 			if (wkFile)
 			{
 				if (File.Exists(fileInfo.FileNameOrg)) File.Delete(fileInfo.FileNameOrg);
-				File.Move(fileInfo.FilelNameNew, fileInfo.FileNameOrg);
+				File.Move(fileInfo.FileNameNew, fileInfo.FileNameOrg);
 			}
 
 			return true;

@@ -72,7 +72,7 @@ namespace JpegTagEditor.Tests
 			Assert.Equal("2011:03:04 05:06:07", tags[TagName.orgDate]);
 
 			JpegTagLib.FileInfo fi = new JpegTagLib.FileInfo(Util.Photo(d, "b.jpg"));
-			fi.FilelNameNew = Path.Combine(d, "gone", "b.jpg");
+			fi.FileNameNew = Path.Combine(d, "gone", "b.jpg");
 			Assert.False(new PicInfoLib(fi).WriteTag(new Dictionary<TagName, string> { { TagName.title, "海" } }));
 		}
 
@@ -112,7 +112,7 @@ namespace JpegTagEditor.Tests
 				Tuple.Create(jpgTag.Genre, "a.jpg"), Tuple.Create(jpgTag.Comment, "a晴れ.jpg") })
 			{
 				fi.FilePlsName = c.Item1;
-				Assert.Equal(Path.Combine(dst, c.Item2), new JpegTagLib.FileInfo(r, fi).FilelNameNew);
+				Assert.Equal(Path.Combine(dst, c.Item2), new JpegTagLib.FileInfo(r, fi).FileNameNew);
 			}
 
 			// Each clash adds "_"; past six of them the name takes a time stamp.
@@ -120,10 +120,10 @@ namespace JpegTagEditor.Tests
 			for (int i = 0; i < 6; i++)
 			{
 				string name = "a" + new string('_', i) + ".jpg";
-				Assert.Equal(Path.Combine(dst, name), new JpegTagLib.FileInfo(r, fi).FilelNameNew);
+				Assert.Equal(Path.Combine(dst, name), new JpegTagLib.FileInfo(r, fi).FileNameNew);
 				File.WriteAllText(Path.Combine(dst, name), "");
 			}
-			Assert.Matches(@"/a\d{14}\.jpg$", new JpegTagLib.FileInfo(r, fi).FilelNameNew);
+			Assert.Matches(@"/a\d{14}\.jpg$", new JpegTagLib.FileInfo(r, fi).FileNameNew);
 			fm.Dispose();
 		}
 	}
