@@ -409,8 +409,8 @@ namespace JpegTagEditor
 				DGV.Rows[nRow].Selected = true;
 				// A row added after the copy has no copy yet and shows its source photo.
 				string fFull = (string)(DGV["WFile",nRow].Value ?? DGV["colFile",nRow].Value);
-				Preview previw = new PrvUtil();
-				Bitmap bFull = previw.ReadFileStream(fFull);
+				Preview preview = new PrvUtil();
+				Bitmap bFull = preview.ReadFileStream(fFull);
 				picBoxConfrm.Image = new Bitmap(bFull);
 			}
 		}
@@ -506,9 +506,9 @@ namespace JpegTagEditor
 			}
 			if (System.IO.File.Exists(fl))
 			{
-				Preview previw = new PrvUtil();
-				Bitmap infoFile = previw.ReadFileStream(fl);
-				picBoxConfrm.Image = new Bitmap(infoFile);
+				Preview preview = new PrvUtil();
+				Bitmap bmpFile = preview.ReadFileStream(fl);
+				picBoxConfrm.Image = new Bitmap(bmpFile);
 				DGV.Rows[nDel].Selected = true;
 			}
 			else
@@ -571,8 +571,8 @@ namespace JpegTagEditor
 			int n=0;
 			n = GetSelIndex();
 			string fl = (string)DGV["colFile", n].Value;
-			Preview previw = new PrvUtil();
-			Bitmap imgFile = previw.ReadFileStream(fl);
+			Preview preview = new PrvUtil();
+			Bitmap imgFile = preview.ReadFileStream(fl);
 			picBoxConfrm.Image = new Bitmap(imgFile);
 		}
 		//スライドショウ
@@ -613,11 +613,11 @@ namespace JpegTagEditor
 			// The slideshow shows the output copy in WFile, not the source photo, so it only works
 			// after the copy has run; a row added after the copy shows its source photo.
 			string fl = (string)(DGV["WFile", nCrnt].Value ?? DGV["colFile", nCrnt].Value);
-			Preview previw = new PrvUtil();
-			Bitmap infoFile = previw.ReadFileStream(fl);
+			Preview preview = new PrvUtil();
+			Bitmap bmpFile = preview.ReadFileStream(fl);
 			if (picBoxConfrm.Image != null) picBoxConfrm.Image.Dispose();
-			picBoxConfrm.Image = new Bitmap(infoFile);
-			infoFile.Dispose();
+			picBoxConfrm.Image = new Bitmap(bmpFile);
+			bmpFile.Dispose();
 			return nCrnt;
 		}
 		//スライド開始/停止
@@ -711,16 +711,16 @@ namespace JpegTagEditor
 				// Checks the JPEG start-of-image marker FF D8 in the first two bytes. ReadByte
 				// returns -1 at end of file, which the cast turns into 0xFF, so a file shorter
 				// than two bytes fails the check.
-				System.IO.FileStream fileInfo = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-				for (int i=0; i<dat.Length; i++) dat[i] = (byte)fileInfo.ReadByte();
+				System.IO.FileStream fileStream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				for (int i=0; i<dat.Length; i++) dat[i] = (byte)fileStream.ReadByte();
 				if (dat[0]==0xFF&&dat[1]==0xD8)
 				{
-					fileInfo.Close();
+					fileStream.Close();
 					return;
 				}
 				else
 				{
-					fileInfo.Close();
+					fileStream.Close();
 					throw new Exception("Jpegではない");
 				}
 			}
@@ -732,7 +732,7 @@ namespace JpegTagEditor
 		//選択ファイルの容量を測定し出力フォルダに十分空きがあるか確認
 		private bool CheckDiskSpace()
 		{
-			long fileBitSize = 0;
+			long fileByteSize = 0;
 			string strPath = "";
 			System.IO.FileInfo fileInfo;
 			foreach (DataGridViewRow dr in DGV.Rows)
@@ -741,9 +741,9 @@ namespace JpegTagEditor
 				fileInfo = new System.IO.FileInfo(strPath);
 				// Sums the source sizes in bytes; the output copies are measured against this
 				// total.
-				fileBitSize +=  fileInfo.Length;	//Byte
+				fileByteSize +=  fileInfo.Length;	//Byte
 			}
-			if (foldInfo.ChekSpace(fileBitSize)) return true;
+			if (foldInfo.ChekSpace(fileByteSize)) return true;
 
 			string msgOver = 
 				"書込みフォルダ(" + foldInfo.WriteFolder;
@@ -812,7 +812,7 @@ namespace JpegTagEditor
 			// is written.
 			if (DGV.Rows.Count == 0) return;
 			if (!CheckDiskSpace()) return;
-			Preview previw = new PrvFormMain(picBoxConfrm,footInfoMain,DGV.Rows.Count);
+			Preview preview = new PrvFormMain(picBoxConfrm,footInfoMain,DGV.Rows.Count);
 			DGV.ClearSelection();
 			ProgressBar.Minimum = 0;
 			// One progress step per row, so the bar is full when the last row is written.
@@ -820,8 +820,8 @@ namespace JpegTagEditor
 			string strPath;
 			foreach (DataGridViewRow r in DGV.Rows)
 			{
-				previw.Draw(r);			//表示・保存用
-				strPath = previw.Write(r,foldInfo);	//出力フォルダに保存しパス取得
+				preview.Draw(r);			//表示・保存用
+				strPath = preview.Write(r,foldInfo);	//出力フォルダに保存しパス取得
 				// WFile holds the output path; preview, slideshow, row selection and delete all
 				// read their image from this column.
 				DGV["WFile", r.Index].Value
@@ -830,8 +830,8 @@ namespace JpegTagEditor
 			}
 			//表示をリストの先頭に戻し、プレビューで1枚目を表示
 			string fl = (string)DGV["WFile", nCrnt].Value;
-			Bitmap infoFile = previw.ReadFileStream(fl);
-			picBoxConfrm.Image = (Image)new Bitmap(infoFile);
+			Bitmap bmpFile = preview.ReadFileStream(fl);
+			picBoxConfrm.Image = (Image)new Bitmap(bmpFile);
 			// After output only one row can be selected, so one current row drives the preview and
 			// the slideshow.
 			DGV.MultiSelect = false;
@@ -868,11 +868,11 @@ namespace JpegTagEditor
 			strTag = ediTag.TagStringDic;
 			//新規行作成           
 			nNwRow = DGV.Rows.Add();
-			Preview previw = new PrvUtil();
-			Bitmap infoFile0 = previw.ReadFileStream(_path);
+			Preview preview = new PrvUtil();
+			Bitmap bmpFile = preview.ReadFileStream(_path);
 			// The cell gets its own copy of the bitmap read from the file.
-			DGV["colImg", nNwRow].Value = new Bitmap(infoFile0);
-			infoFile0.Dispose();
+			DGV["colImg", nNwRow].Value = new Bitmap(bmpFile);
+			bmpFile.Dispose();
 
 			//原寸写真ファイル-DGV
 			DGV["colFile", nNwRow].Value = _path;
@@ -933,14 +933,14 @@ namespace JpegTagEditor
 				return iniSet;
 			}
 			XmlSerializer serializer = new XmlSerializer(typeof(InitSet));
-			System.IO.FileStream fileInfo = new System.IO.FileStream(pas, System.IO.FileMode.Open);
+			System.IO.FileStream fileStream = new System.IO.FileStream(pas, System.IO.FileMode.Open);
 			try
 			{
-				iniSet = (InitSet)serializer.Deserialize(fileInfo);
+				iniSet = (InitSet)serializer.Deserialize(fileStream);
 			}
 			finally
 			{
-				if (fileInfo != null) fileInfo.Dispose();
+				if (fileStream != null) fileStream.Dispose();
 			}
 			return iniSet;
 	
@@ -963,9 +963,9 @@ namespace JpegTagEditor
 			iniSet.SetFootNote(footInfoMain);
 			XmlSerializer serializer = new XmlSerializer(typeof(InitSet));
 			// FileMode.Create replaces any earlier settings file.
-			using (System.IO.FileStream fileInfo = new System.IO.FileStream(pas, System.IO.FileMode.Create))
+			using (System.IO.FileStream fileStream = new System.IO.FileStream(pas, System.IO.FileMode.Create))
 			{
-				serializer.Serialize(fileInfo, iniSet);
+				serializer.Serialize(fileStream, iniSet);
 			}
 		}
 		#endregion

@@ -69,8 +69,8 @@ namespace JpegTagEditor
 			Bitmap bmpPhoto;
 			// An image read from a stream needs the stream for as long as it lives, so a copy
 			// that needs none is returned and the stream is closed.
-			using (FileStream TempImage = new FileStream(pas, FileMode.Open, FileAccess.Read))
-			using (Image img = System.Drawing.Image.FromStream(TempImage))
+			using (FileStream fileStream = new FileStream(pas, FileMode.Open, FileAccess.Read))
+			using (Image img = System.Drawing.Image.FromStream(fileStream))
 			{
 				bmpPhoto = new Bitmap(img);
 			}
