@@ -187,7 +187,7 @@ namespace JpegTagEditor
 		private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			DataGridViewComboBoxColumn dgvcmbo = new DataGridViewComboBoxColumn();
-			dgvcmbo = (DataGridViewComboBoxColumn)DGV.Columns[3];
+			dgvcmbo = (DataGridViewComboBoxColumn)DGV.Columns["colGenr"];
 			// The column's current items, including genres typed during the session, are what get
 			// saved.
 			SerializeInitSet(dgvcmbo.Items);
@@ -373,16 +373,16 @@ namespace JpegTagEditor
 		//１行目のタイトルをコピー
 		private void CopyTopTitle_Click(object sender, EventArgs e)
 		{
-			CopyTopToEnd(2);
+			CopyTopToEnd(colTitle.Index);
 		}//１行目のジャンル
 		private void CopyTopGenre_Click(object sender, EventArgs e)
 		{
-			CopyTopToEnd(3);
+			CopyTopToEnd(colGenr.Index);
 		}
 		//１行目のコメント
 		private void CopyTopCommnt_Click(object sender, EventArgs e)
 		{
-			CopyTopToEnd(4);
+			CopyTopToEnd(colComme.Index);
 		}
 		//プレビュー
 		private void プレビューToolStripMenuItem_Click(object sender, EventArgs e)
@@ -673,8 +673,7 @@ namespace JpegTagEditor
 		//1行目をコピー
 		private void CopyTopToEnd(Int32 _col)
 		{
-			// Row 0 is the source. Columns 2, 3 and 4 are title, genre and comment in the
-			// designer's column order.
+			// Row 0 is the source; _col is the title, genre or comment column.
 			String topVal = (String)DGV[_col,0].Value;
 			for (Int32 i = 0; i < DGV.Rows.Count; i++)
 			{

@@ -36,7 +36,7 @@ namespace JpegTagEditor
 				listRowS.Add(row);
 			}
 			listRowS.Reverse();
-			string FN = (string)listRowS[0].Cells[1].Value;
+			string FN = (string)listRowS[0].Cells["colFile"].Value;
 
 			fnInfo = _fn;
 		}

@@ -227,7 +227,6 @@ namespace JpegTagLib
 			var us = bmpData.PropertyItems
 				.Where(prp => prp.Id != (int)TagName.caption
 					&& prp.Id != (int)TagName.MStag
-					&& prp.Id != 40094
 					&& prp.Id != (int)TagName.comment
 					&& prp.Id != (int)TagName.genre
 					&& prp.Id != (int)TagName.orgDate
@@ -256,7 +255,7 @@ namespace JpegTagLib
 			{
 				switch (pItem.Id)
 				{
-					case 0x9286://コメント:文頭が不定文字列が付くアイテム
+					case (int)TagName.comment://コメント:文頭が不定文字列が付くアイテム
 						// SetRetData decodes the text again after its 8-byte character-code header.
 						strData = Encoding.ASCII.GetString(pItem.Value);
 						strData = strData.Trim('\0');
@@ -264,7 +263,7 @@ namespace JpegTagLib
 						sPropList.Add(sProp);
 						break;
 					case (int)TagName.caption:
-					case 40094://?MSコメント
+					case (int)TagName.MStag://?MSコメント
 						// These Windows tags hold UTF-16 little-endian text ending in a NUL
 						// character.
 						strData = Encoding.Unicode.GetString(pItem.Value);
@@ -312,7 +311,7 @@ namespace JpegTagLib
 				strTagS.Find(x => x.TagNo == (int)TagName.artist);
 			if (s != null) retDic[TagName.artist] = s.StrVal;	//ヒットすれば代入
 
-			s = strTagS.Find(x => x.TagNo == 0x9286);
+			s = strTagS.Find(x => x.TagNo == (int)TagName.comment);
 			if (s != null)
 			{
 				// The comment is decoded again from the raw bytes after the 8-byte character-code
@@ -334,7 +333,7 @@ namespace JpegTagLib
 			s = strTagS.Find(x => x.TagNo == (int)TagName.title);
 			if (s != null) retDic[TagName.title] = s.StrVal;
 
-			s = strTagS.Find(x => x.TagNo == 0x9c9e);
+			s = strTagS.Find(x => x.TagNo == (int)TagName.MStag);
 			if (s != null) retDic[TagName.MStag] = s.StrVal;
 
 			s = strTagS.Find(x => x.TagNo == (int)TagName.caption);
