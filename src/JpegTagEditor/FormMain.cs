@@ -186,8 +186,7 @@ namespace JpegTagEditor
 		//フォーム終了
 		private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			DataGridViewComboBoxColumn dgvcmbo = new DataGridViewComboBoxColumn();
-			dgvcmbo = (DataGridViewComboBoxColumn)DGV.Columns["colGenr"];
+			DataGridViewComboBoxColumn dgvcmbo = (DataGridViewComboBoxColumn)DGV.Columns["colGenr"];
 			// The column's current items, including genres typed during the session, are what get
 			// saved.
 			SerializeInitSet(dgvcmbo.Items);
@@ -237,14 +236,12 @@ namespace JpegTagEditor
 		//スライド次へ
 		private void btnSSnext_Click(object sender, EventArgs e)
 		{
-			int iSel=0;
-			iSel = sshowNext(true);
+			sshowNext(true);
 		}
 		//スライド前へ
 		private void btnSSprv_Click(object sender, EventArgs e)
 		{
-			int iSel=0;
-			iSel = sshowNext(false);
+			sshowNext(false);
 		}
 		//削除ボタン
 		private void btnDel_Click(object sender, EventArgs e)
@@ -493,16 +490,14 @@ namespace JpegTagEditor
 				DGV.Rows.RemoveAt(nDel);
 			}
 			//次のカレントを表示する
-			string msg;
 			try
 			{
 				// After removal the same index points at the next row, which becomes the new
 				// current one; past the last row the read throws and the previous path is kept.
 				fl = (string)DGV["WFile", nDel].Value;
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				msg = ex.ToString();
 			}
 			if (System.IO.File.Exists(fl))
 			{
@@ -578,8 +573,7 @@ namespace JpegTagEditor
 		//スライドショウ
 		private void timSlidS_Tick(object sender, EventArgs e)
 		{
-			int nCrnt=0;
-			nCrnt = sshowNext(true);
+			sshowNext(true);
 		}
 		//スライド-前、次
 		private int sshowNext(bool _direct)
@@ -759,19 +753,17 @@ namespace JpegTagEditor
 			if (timeStmp == null) return "";	// Notnullチェック
 			//区切り文字が不統一な場合などあるので
 			//一旦日にちと時間を別々にする
-			String DatTm = timeStmp;
 			//日付と時間の部分に、区切って格納
-			String[] strTmp = new String[0];
+			String[] strTmp;
 			// The date and time parts are split on the space, e.g. "2010:02:08 12:34:56" becomes
 			// "2010/02/08" and "12:34:56"; only colons in the date part are replaced. A date
 			// without a time part is read as midnight.
-			strTmp = DatTm.Split(' ');
+			strTmp = timeStmp.Split(' ');
 			// ／に統一
 			strTmp[0] = strTmp[0].Replace(":", "/");
 			//日付と時間を結合する
 			timeStmp = strTmp[0] + " " + (strTmp.Length > 1 ? strTmp[1] : "");
 			DateTime orgDateTime;
-			orgDateTime = new DateTime();
 			// 形式チェック
 			try
 			{
@@ -830,7 +822,7 @@ namespace JpegTagEditor
 			//表示をリストの先頭に戻し、プレビューで1枚目を表示
 			string fl = (string)DGV["WFile", nCrnt].Value;
 			Bitmap bmpFile = preview.ReadFileStream(fl);
-			picBoxConfrm.Image = (Image)new Bitmap(bmpFile);
+			picBoxConfrm.Image = new Bitmap(bmpFile);
 			// After output only one row can be selected, so one current row drives the preview and
 			// the slideshow.
 			DGV.MultiSelect = false;
@@ -852,7 +844,7 @@ namespace JpegTagEditor
 		//行に記入
 		private void AddA_Row(string _path)
 		{
-			Dictionary<TagName, string> strTag = new Dictionary<TagName, String>();
+			Dictionary<TagName, string> strTag;
 			try
 			{
 				CheckJpeg(_path);

@@ -64,7 +64,7 @@ namespace JpegTagEditor
 
         internal void SetFootNote(Footnote _fn)
         {
-            this.FntName = _fn.FnFont.Name.ToString();
+            this.FntName = _fn.FnFont.Name;
             this.FntSize = _fn.FnFont.Size;
             this.FnVloc = _fn.FnVloc;
             this.FnHloc = _fn.FnHloc;

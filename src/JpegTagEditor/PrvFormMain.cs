@@ -33,17 +33,8 @@ namespace JpegTagEditor
 		{
 			JpegTagLib.FileInfo fi = new JpegTagLib.FileInfo(row, foldInfo);
 			string eFname = fi.FileNameNew;
-			string msg;
-			try
-			{
-				picBox.Image.Save(eFname, ImageFormat.Jpeg);
-			}
-			catch (Exception ex)
-			{
-				msg = ex.ToString();
-				// A copy that could not be saved gets no tags or times.
-				throw;
-			}
+			// A copy that could not be saved throws here and gets no tags or times.
+			picBox.Image.Save(eFname, ImageFormat.Jpeg);
 			PicInfo pInfo = new PicInfo(fi);
 			pInfo.WriteStrTag(row);
 			string strDtOrg = (string)row.Cells["colDate"].Value;

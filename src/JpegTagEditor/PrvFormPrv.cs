@@ -102,7 +102,6 @@ namespace JpegTagEditor
 			DataGridViewRow row = listRowS[crntRow];
 			string pas = (string)row.Cells["colFile"].Value;
 			DrawImgFn(fnInfo.GetFNstring(row), pas, picBox, fnInfo);
-			int cnt = listRowS.Count;
 			return crntRow + 1;
 		}
 	}

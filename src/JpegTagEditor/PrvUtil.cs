@@ -32,13 +32,5 @@ namespace JpegTagEditor
 		public override void Write(DataGridViewRow crntRowData, Bitmap rotateImg)
 		{
 		}
-		/// <summary>
-		/// Hides the base method and forwards to it unchanged.
-		/// </summary>
-		public Bitmap ReadFileStream(string pas)
-		{
-			Bitmap rtnBitmap = base.ReadFileStream(pas);
-			return rtnBitmap;
-		}
 	}
 }

@@ -44,9 +44,8 @@ namespace JpegTagLib
 			string path = Path.GetDirectoryName(_name);
 			string nameOnly = Path.GetFileNameWithoutExtension(_name);
 			string ex = Path.GetExtension(_name);
-			string nameNew= nameOnly ;
 			// For dragged files the new name is the same as the source path.
-			fileNameNew = Path.Combine(path, nameNew + ex);
+			fileNameNew = Path.Combine(path, nameOnly + ex);
 		}
 		/// <summary>
 		/// 書き込みの時の新ファイル名作成　

@@ -63,11 +63,9 @@ namespace JpegTagLib
 			Stack<int> usablID = new Stack<int>();
 			MakeStack(usablID);
 
-			int iTagNo;
 			string strVal;
 			foreach (TagName tagName in _tagDic.Keys)
 			{
-				iTagNo = (int)tagName;
 				strVal = _tagDic[tagName];
 				if (strVal == null) continue;
 				// When the tag is absent, an existing item with an expendable id is reused as a
@@ -101,16 +99,14 @@ namespace JpegTagLib
 				wkFile = true;
 
 			}
-			string strErr;
 			try
 			{
 				// A failed save returns false and leaves the original file as it was.
 				bmpTag.Save(fileInfo.FileNameNew, ImageFormat.Jpeg);
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
 				bmpTag.Dispose();
-				strErr = ex.ToString();
 				return false;
 			}
 			bmpTag.Dispose();
